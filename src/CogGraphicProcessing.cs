@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using Cognex.VisionPro;
 using Cognex.VisionPro.Display;
 
@@ -17,8 +16,6 @@ namespace VisionGraphic
 
             if (tool != null)
             {
-                Type toolType = tool.GetType();
-
                 ICogRecord rec_tool = tool.CreateLastRunRecord();
                 ICogRecords subRecord_1 = rec_tool.SubRecords;
                 // Any exception while walking the record tree is swallowed, so the caller gets
@@ -27,9 +24,6 @@ namespace VisionGraphic
                 {
                     if (subRecord_1 != null)
                     {
-                        int count_1 = rec_tool.SubRecords.Count;
-                        List<string> gStr = new List<string>();
-
                         // Walks exactly two levels: each top-level subrecord, then its own
                         // subrecords. Graphics nested deeper are not reached.
                         for (int i = 0; i < rec_tool.SubRecords.Count; i++)
@@ -41,7 +35,6 @@ namespace VisionGraphic
                                 var rec_gr = (ICogRecord)rec_sub;
 
                                 Type recordT = ((ICogRecord)rec_sub).ContentType;
-                                gStr.Add(recordT.Name);
 
                                 // Only records whose content type name is exactly
                                 // CogGraphicCollection or ICogGraphicInteractive are collected;
@@ -63,8 +56,6 @@ namespace VisionGraphic
                                 }
                             }
                         }
-
-                        int count_2 = subRecord_1.Count;
                     }
 
                 }
