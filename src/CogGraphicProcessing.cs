@@ -26,22 +26,20 @@ namespace VisionGraphic
                     {
                         // Walks exactly two levels: each top-level subrecord, then its own
                         // subrecords. Graphics nested deeper are not reached.
-                        for (int i = 0; i < rec_tool.SubRecords.Count; i++)
+                        for (int i = 0; i < subRecord_1.Count; i++)
                         {
-                            ICogRecord subRecord_2 = rec_tool.SubRecords[i];
+                            ICogRecord subRecord_2 = subRecord_1[i];
 
-                            foreach (var rec_sub in subRecord_2.SubRecords)
+                            foreach (ICogRecord rec_sub in subRecord_2.SubRecords)
                             {
-                                var rec_gr = (ICogRecord)rec_sub;
-
-                                Type recordT = ((ICogRecord)rec_sub).ContentType;
+                                Type recordT = rec_sub.ContentType;
 
                                 // Only records whose content type name is exactly
                                 // CogGraphicCollection or ICogGraphicInteractive are collected;
                                 // every other content type is skipped.
                                 if (recordT.Name == "CogGraphicCollection")
                                 {
-                                    CogGraphicCollection gCol = (CogGraphicCollection)rec_gr.Content;
+                                    CogGraphicCollection gCol = (CogGraphicCollection)rec_sub.Content;
 
                                     for (int j = 0; j < gCol.Count; j++)
                                     {
@@ -50,9 +48,9 @@ namespace VisionGraphic
                                 }
                                 else if (recordT.Name == "ICogGraphicInteractive")
                                 {
-                                    ICogGraphicInteractive i_gr = (ICogGraphicInteractive)rec_gr.Content;
+                                    ICogGraphicInteractive i_gr = (ICogGraphicInteractive)rec_sub.Content;
 
-                                    gc.Add((ICogGraphic)i_gr);
+                                    gc.Add(i_gr);
                                 }
                             }
                         }
