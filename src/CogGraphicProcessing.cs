@@ -16,41 +16,41 @@ namespace VisionGraphic
 
             if (tool != null)
             {
-                ICogRecord rec_tool = tool.CreateLastRunRecord();
-                ICogRecords subRecord_1 = rec_tool.SubRecords;
+                ICogRecord lastRunRecord = tool.CreateLastRunRecord();
+                ICogRecords subRecords = lastRunRecord.SubRecords;
                 // Any exception while walking the record tree is swallowed, so the caller gets
                 // whatever graphics were gathered before the failure, possibly none.
                 try
                 {
-                    if (subRecord_1 != null)
+                    if (subRecords != null)
                     {
                         // Walks exactly two levels: each top-level subrecord, then its own
                         // subrecords. Graphics nested deeper are not reached.
-                        for (int i = 0; i < subRecord_1.Count; i++)
+                        for (int i = 0; i < subRecords.Count; i++)
                         {
-                            ICogRecord subRecord_2 = subRecord_1[i];
+                            ICogRecord subRecord = subRecords[i];
 
-                            foreach (ICogRecord rec_sub in subRecord_2.SubRecords)
+                            foreach (ICogRecord innerRecord in subRecord.SubRecords)
                             {
-                                Type recordT = rec_sub.ContentType;
+                                Type contentType = innerRecord.ContentType;
 
                                 // Only records whose content type name is exactly
                                 // CogGraphicCollection or ICogGraphicInteractive are collected;
                                 // every other content type is skipped.
-                                if (recordT.Name == "CogGraphicCollection")
+                                if (contentType.Name == "CogGraphicCollection")
                                 {
-                                    CogGraphicCollection gCol = (CogGraphicCollection)rec_sub.Content;
+                                    CogGraphicCollection graphics = (CogGraphicCollection)innerRecord.Content;
 
-                                    for (int j = 0; j < gCol.Count; j++)
+                                    for (int j = 0; j < graphics.Count; j++)
                                     {
-                                        gc.Add(gCol[j]);
+                                        gc.Add(graphics[j]);
                                     }
                                 }
-                                else if (recordT.Name == "ICogGraphicInteractive")
+                                else if (contentType.Name == "ICogGraphicInteractive")
                                 {
-                                    ICogGraphicInteractive i_gr = (ICogGraphicInteractive)rec_sub.Content;
+                                    ICogGraphicInteractive interactiveGraphic = (ICogGraphicInteractive)innerRecord.Content;
 
-                                    gc.Add(i_gr);
+                                    gc.Add(interactiveGraphic);
                                 }
                             }
                         }
@@ -71,9 +71,9 @@ namespace VisionGraphic
             // A null org leaves dest unchanged; dest itself must not be null.
             if (org != null)
             {
-                foreach (ICogGraphic gr in org)
+                foreach (ICogGraphic graphic in org)
                 {
-                    dest.Add(gr);
+                    dest.Add(graphic);
                 }
             }
         }
